@@ -98,7 +98,7 @@ public static class Scenes
 
         rocket = Obj("Rocket", at: new Vector3(0, 50, -100)).AddComponent<Rocket>();
         rocket.rocketPosition = At(0, 50, -100);
-        rocket.explosion = Obj("Explosion", active: false);
+        rocket.explosion = Obj("Explosion", active: false, tag: "Explosion");
         rocket.delay = 2;
         rocket.fireRate = 10;
         rocket.gameObject.AddComponent<SphereCollider>().radius = 1;
