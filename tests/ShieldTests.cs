@@ -9,7 +9,7 @@ public class ShieldTests
     static void Throw()
     {
         game.shieldFire();
-        Assert.False(game.specialLevel3Camera.activeSelf && game.vThirdPersonCam.activeSelf);
+        Assert.False(game.specialLevel3Camera.activeSelf || game.vThirdPersonCam.activeSelf);
         Assert.False(game.PlayerFightingBtns[2].activeSelf);
         Frames.Step();
         for (int i = 0; i < 1500 && game.shieldPlayerFollow.activeSelf; i++) Frames.Step();
