@@ -120,7 +120,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void TouchpadTurnsTheCameraAroundThePlayerAndHoldsThePitch()
+    public void TouchpadTurnsTheCameraBothWaysAroundThePlayerAndHoldsThePitch()
     {
         Game.Load("ShieldPower");
         var camera = Scenes.touchpad.transform;
@@ -138,6 +138,11 @@ public class MenuTests
         InputManager.SetAxis("Touchpad", "Vertical", 0);
         Assert.Equal(360 - 60, camera.localEulerAngles.x, 2);
         Assert.Equal(10, camera.localEulerAngles.y, 2);
+        InputManager.SetAxis("Touchpad", "Horizontal", -1);
+        Frames.Run(0.4f);
+        InputManager.SetAxis("Touchpad", "Horizontal", 0);
+        Assert.Equal(350, camera.localEulerAngles.y, 2);
+        Assert.Equal(radius, Vector3.Distance(camera.position, player), 3);
     }
 
     internal static int[] Shown(GameObject[] objects) =>

@@ -29,7 +29,7 @@ namespace Examples
 
         void PlayerRotation(float horizontal, float vertical)
         {
-            if (InputManager.GetAxis("Touchpad", "Horizontal") > 0)
+            if (InputManager.GetAxis("Touchpad", "Horizontal") != 0)
             {
                 myTransform.RotateAround(Player.transform.position, new Vector3(0.0f, horizontal * 10f, 0.0f), 1);
             }
