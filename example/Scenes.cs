@@ -48,7 +48,9 @@ public static class Scenes
         music.AddComponent<AudioSource>();
         menuMusic = music.AddComponent<MenuChangeMusic>();
         menuMusic.audioClip = new[] { new AudioClip { name = "menu" }, new AudioClip { name = "menu2" } };
-        volume = Obj("VolumeSettings").AddComponent<VolumeSettings>();
+        var sound = Obj("VolumeSettings");
+        sound.AddComponent<AudioSource>();
+        volume = sound.AddComponent<VolumeSettings>();
         share = Obj("Share").AddComponent<Share>();
         n2 = Obj("N2").AddComponent<N2>();
     }

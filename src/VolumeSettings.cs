@@ -20,12 +20,12 @@ public class VolumeSettings : MonoBehaviour
         if (volumeSound == 0 && flag == false)
         {
 
-            gameObject.SetActive(false);
+            gameObject.GetComponent<AudioSource>().enabled = false;
             flag = true;
         }
         else if (volumeSound == 1 && flag == false)
         {
-            gameObject.SetActive(true);
+            gameObject.GetComponent<AudioSource>().enabled = true;
             flag = true;
         }
 

@@ -87,16 +87,20 @@ public class MenuTests
     }
 
     [Fact]
-    public void VolumeSettingsShowsItsObjectForVolumeOneAndHidesItForZero()
+    public void VolumeSettingsSilencesItsSoundForZeroAndBringsItBackForOne()
     {
         Game.Load("Menu");
-        var volume = Scenes.volume.gameObject;
+        var sound = Scenes.volume.GetComponent<AudioSource>();
         Frames.Step();
-        Assert.True(volume.activeSelf);
+        Assert.True(sound.enabled);
         VolumeSettings.volumeSound = 0;
         VolumeSettings.flag = false;
         Frames.Step();
-        Assert.False(volume.activeSelf);
+        Assert.False(sound.enabled);
+        VolumeSettings.volumeSound = 1;
+        VolumeSettings.flag = false;
+        Frames.Step();
+        Assert.True(sound.enabled);
     }
 
     [Fact]
