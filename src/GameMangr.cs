@@ -331,9 +331,9 @@ GameObject
             }
             else
             {
-                    // On level 3 only button 9 comes back. Level 4 and every other level get all
-                    // buttons back.
-                    if(getLevel == 3 )
+                    // On levels 3 and 4 only button 9 comes back, as they start with the others
+                    // hidden. Every other level gets all buttons back.
+                    if(getLevel == 3 || getLevel == 4)
                     {
                         PlayerFightingBtns[0].gameObject.GetComponent<Image>().enabled = false;
                         PlayerFightingBtns[1].gameObject.GetComponent<Image>().enabled = false;

@@ -29,7 +29,7 @@ public class ShieldTests
             Assert.Equal(hit, MenuTests.Shown(flames).Length);
             Assert.True(Vector3.Distance(game.shieldPlayerFollow.transform.position, game.player.transform.position) < 2.5f);
             Assert.True(game.specialLevel3Camera.activeSelf);
-            Assert.True(game.PlayerFightingBtns[2].activeSelf);
+            Assert.False(game.PlayerFightingBtns[2].activeSelf);
             Assert.False(GameMangr.ShieldAttackBtnStatusFar);
             Assert.False(game.shieldCheckBackCOllider.activeSelf);
         }
