@@ -278,9 +278,10 @@ GameObject
             Fires[i].gameObject.SetActive(false);
          }
         // Landing undoes flyOn. The fires go off, the Invector components come back on, the bottom
-        // collider child is turned off, and the flying camera Cameras[0] is swapped back for
-        // Cameras[1].
+        // collider child is turned off (and its pending BottomCollider cancelled), and the flying
+        // camera Cameras[0] is swapped back for Cameras[1].
         heliPanelState = false;
+        CancelInvoke("BottomCollider");
         player.gameObject.GetComponent<Animator>().enabled = true;
         player.gameObject.GetComponent<vThirdPersonController>().enabled = true;
         player.gameObject.GetComponent<vMeleeCombatInput>().enabled = true;

@@ -79,6 +79,8 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Frames.Schedule(this, methodName, time, repeatRate);
 
+        public void CancelInvoke(string methodName) => Frames.Cancel(this, methodName);
+
         /// <summary>Runs the routine at once up to its first yield.</summary>
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -136,6 +138,9 @@ namespace UnityEngine
 
         internal static void Schedule(MonoBehaviour owner, string method, float time, float repeat) =>
             timers.Add((clock + time, frame, owner, method, repeat, null));
+
+        internal static void Cancel(MonoBehaviour owner, string method) =>
+            timers.RemoveAll(t => t.owner == owner && t.method == method);
 
         internal static void Resume(IEnumerator routine)
         {
