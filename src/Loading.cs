@@ -9,8 +9,8 @@ public class Loading : MonoBehaviour
     public GameObject[] settingbuttons;
     void Start()
     {
-        // A value of -1 is SleepTimeout.NeverSleep, so the screen never dims while the game runs.
-        Screen.sleepTimeout = -1;
+        // The screen never dims while the game runs.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // StartApp splash and ad are shown only when ADSUNLOCK is not 1; otherwise the remove-ads
         // button is hidden.
         if(PlayerPrefs.GetInt("ADSUNLOCK") != 1)

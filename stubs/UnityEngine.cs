@@ -281,6 +281,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public class AudioClip : Object { }
 
     public class AudioSource : Behaviour
