@@ -663,7 +663,7 @@ GameObject
     // so any existing text stays in front.
     for(int i=0; i<Information.Length; i++)
     {
-            InfoText.text += Information[i].ToString().ToUpper() + "  ";
+            InfoText.text += Information[i].ToUpper() + "  ";
             yield return new WaitForSeconds(0.3f);
     }
     typingSound.gameObject.SetActive(false);
@@ -845,7 +845,7 @@ GameObject
      InfoText.gameObject.SetActive(true);
     for(int i=0; i<Information.Length; i++)
     {
-            InfoText.text += Information[i].ToString().ToUpper() + "  ";
+            InfoText.text += Information[i].ToUpper() + "  ";
             yield return new WaitForSeconds(0.3f);
     }
     typingSound.gameObject.SetActive(false);
