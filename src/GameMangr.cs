@@ -1105,9 +1105,9 @@ public void shieldFire()
   shieldPlayerFollow.SetActive(true);
   // The return-check collider is switched on 1 s after the throw, not at launch. Levels other than
   // 3, 4 and 9 enable no collider here.
-  Invoke("Back123",1);
+  Invoke("ShieldCheckBackColliderOn",1);
 }
-void Back123()
+void ShieldCheckBackColliderOn()
 {
    if(PlayerPrefs.GetInt("Level") == 3 || PlayerPrefs.GetInt("Level") == 4)
     {
